@@ -178,17 +178,15 @@ namespace Ixvera.IFace.Renderobjects {
 			// StringMarshaller.
 			StringMarshaller.Encode(toSend, item.Prefix, ch);
 			StringMarshaller.Encode(toSend, item.Suffix, ch);
-			string Font = item.Font;
 			// Presence flag written as a one-byte bool before the optional value; Decode reads it
 			// back with ReadBoolean.
-			toSend.Write((Font != null));
-			if (Font != null) {
-				StringMarshaller.Encode(toSend, Font, ch);
+			toSend.Write(item.Font != null);
+			if (item.Font != null) {
+				StringMarshaller.Encode(toSend, item.Font, ch);
 			}
-			int? FontSize = item.FontSize;
-			toSend.Write((FontSize != null));
-			if (FontSize != null) {
-				IntMarshaller.Encode(toSend, FontSize.Value, ch);
+			toSend.Write(item.FontSize != null);
+			if (item.FontSize != null) {
+				IntMarshaller.Encode(toSend, item.FontSize.Value, ch);
 			}
 		}
 

@@ -68,8 +68,7 @@ namespace Ixvera.IFace.Renderobjects {
 		/// </summary>
 		public TextParams(TextParams orig) {
 			this.Text = orig.Text;
-			var temp_TextBox = orig.TextBox;
-			this.TextBox = temp_TextBox == null ? null : new Box(temp_TextBox);
+			this.TextBox = orig.TextBox == null ? null : new Box(orig.TextBox);
 			this.VerticalAlignment = orig.VerticalAlignment;
 			this.HorizontalAlignment = orig.HorizontalAlignment;
 			this.Font = orig.Font;
@@ -161,11 +160,10 @@ namespace Ixvera.IFace.Renderobjects {
 
 		public static void Encode(BinaryWriter toSend, TextParams item, ConnectionHandler ch, IInterfaceBrokers brokers) {
 			StringMarshaller.Encode(toSend, item.Text, ch);
-			Box TextBox = item.TextBox;
 			// TextBox is required on the wire, and a null value is reported here before any box
 			// bytes are written.
-			Dus.Assert(TextBox != null, "Marshalling error: Non-optional element 'item.TextBox' in struct 'TextParams' is null!", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\renderobjects.ifcodegen\\generated\\cs2\\renderobjects\\csharp2\\src\\TextParamsMarshaller.cs", 38, "Encode");
-			BoxMarshaller.Encode(toSend, TextBox, ch, brokers);
+			Dus.Assert(item.TextBox != null, "Marshalling error: Non-optional element 'item.TextBox' in struct 'TextParams' is null!", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\renderobjects.ifcodegen\\generated\\cs2\\renderobjects\\csharp2\\src\\TextParamsMarshaller.cs", 38, "Encode");
+			BoxMarshaller.Encode(toSend, item.TextBox, ch, brokers);
 			VerticalAlignmentMarshaller.Encode(toSend, item.VerticalAlignment, ch);
 			HorizontalAlignmentMarshaller.Encode(toSend, item.HorizontalAlignment, ch);
 			// Font is sent even when empty; an empty name, not null, is what asks for the default
