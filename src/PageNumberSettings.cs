@@ -127,19 +127,19 @@ namespace Ixvera.IFace.Renderobjects {
 			// 'none'.
 			if (this.Prefix != null) {
 				sb.Append("; prefix=");
-				sb.Append(this.Prefix.ToString());
+				sb.Append(this.Prefix);
 			} else {
 				sb.Append("; prefix='none'");
 			}
 			if (this.Suffix != null) {
 				sb.Append("; suffix=");
-				sb.Append(this.Suffix.ToString());
+				sb.Append(this.Suffix);
 			} else {
 				sb.Append("; suffix='none'");
 			}
 			if (this.Font != null) {
 				sb.Append("; font=");
-				sb.Append(this.Font.ToString());
+				sb.Append(this.Font);
 			} else {
 				sb.Append("; font='none'");
 			}

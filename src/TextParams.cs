@@ -115,7 +115,7 @@ namespace Ixvera.IFace.Renderobjects {
 			sb.Append("TextParams");
 			if (this.Text != null) {
 				sb.Append("; text=");
-				sb.Append(this.Text.ToString());
+				sb.Append(this.Text);
 			} else {
 				sb.Append("; text='none'");
 			}
@@ -131,7 +131,7 @@ namespace Ixvera.IFace.Renderobjects {
 			sb.Append(this.HorizontalAlignment.ToString());
 			if (this.Font != null) {
 				sb.Append("; font=");
-				sb.Append(this.Font.ToString());
+				sb.Append(this.Font);
 			} else {
 				sb.Append("; font='none'");
 			}
