@@ -1,6 +1,5 @@
 using System.IO;
 using System.Text;
-using Ixvera.Proglibs.Dus;
 using Ixvera.Proglibs.Ipc2;
 
 namespace Ixvera.IFace.Renderobjects {

@@ -1,6 +1,3 @@
-using Ixvera.Proglibs.Ipc2;
-using Ixvera.IFace.Renderobjects;
-
 /// <summary>
 /// Declared outside the namespace, so it is referenced by its plain name.
 /// </summary>

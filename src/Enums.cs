@@ -1,5 +1,3 @@
-using Ixvera.Proglibs.Ipc2;
-
 namespace Ixvera.IFace.Renderobjects {
 	// Bitmap-related enumerations
 
